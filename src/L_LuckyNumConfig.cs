@@ -213,8 +213,7 @@ namespace DALRARIA.LuckyNumber
         private Nullable<System.DateTime> _CreateTime;
     
         /// <summary>
-        /// CurrNum is what both GetFinishTaskNumber methods return; a null here makes them throw,
-        /// so keep it set on live configs.
+        /// CurrNum is what both GetFinishTaskNumber methods return; a null here counts as 0.
         /// </summary>
         [EdmScalarPropertyAttribute()]
         [DataMemberAttribute()]

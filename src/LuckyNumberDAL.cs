@@ -75,9 +75,8 @@ namespace DALRARIA.LuckyNumber
                 IQueryable<L_LuckyNumConfig> config = db.L_LuckyNumConfig.Where(c => c.ConfigID == configID);
                 if (config.Count() > 0)
                 {
-                    // CurrNum is nullable; .Value throws InvalidOperationException when the row
-                    // exists but CurrNum is null.
-                    num=config.First().CurrNum.Value;
+                    // CurrNum is nullable; a null CurrNum counts as 0.
+                    num=config.First().CurrNum.GetValueOrDefault();
                 }
                 return num;
             }
@@ -97,8 +96,8 @@ namespace DALRARIA.LuckyNumber
                 IQueryable<L_LuckyNumConfig> config = db.L_LuckyNumConfig.Where(c => c.ActionID == actionid);
                 if (config.Count() > 0)
                 {
-                    // Throws if the matched config has a null CurrNum, as in GetFinishTaskNumber.
-                    num = config.First().CurrNum.Value;
+                    // A null CurrNum counts as 0, as in GetFinishTaskNumber.
+                    num = config.First().CurrNum.GetValueOrDefault();
                 }
                 return num;
             }

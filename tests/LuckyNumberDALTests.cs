@@ -14,7 +14,8 @@ namespace DALRARIA.LuckyNumber.Tests
 {
     /// <summary>
     /// Each test starts on a fresh database made from LuckyNumber.sql: action 2 has config 1 with
-    /// draw numbers for G1, G2 and G3; action 3 has config 2 with one for G4.
+    /// draw numbers for G1, G2 and G3; action 3 has config 2 with one for G4; action 4 has config 3
+    /// with no CurrNum.
     /// </summary>
     public class LuckyNumberDALTests
     {
@@ -30,6 +31,7 @@ namespace DALRARIA.LuckyNumber.Tests
                 L_LuckyNumConfig survey = L_LuckyNumConfig.CreateL_LuckyNumConfig(2, "S1", 3);
                 survey.CurrNum = 1;
                 db.AddToL_LuckyNumConfig(survey);
+                db.AddToL_LuckyNumConfig(L_LuckyNumConfig.CreateL_LuckyNumConfig(3, "S1", 4));
                 DateTime day = new DateTime(2026, 12, 1);
                 for (int i = 1; i <= 4; i++)
                 {
@@ -63,6 +65,7 @@ namespace DALRARIA.LuckyNumber.Tests
         {
             Assert.Equal(3, LuckyNumberDAL.GetFinishTaskNumber(1));
             Assert.Equal(0, LuckyNumberDAL.GetFinishTaskNumber(99));
+            Assert.Equal(0, LuckyNumberDAL.GetFinishTaskNumber(3));
         }
 
         [Fact]
@@ -70,6 +73,7 @@ namespace DALRARIA.LuckyNumber.Tests
         {
             Assert.Equal(1, LuckyNumberDAL.GetFinishTaskNumber2(3));
             Assert.Equal(0, LuckyNumberDAL.GetFinishTaskNumber2(99));
+            Assert.Equal(0, LuckyNumberDAL.GetFinishTaskNumber2(4));
         }
 
         [Fact]
@@ -113,7 +117,7 @@ namespace DALRARIA.LuckyNumber.Tests
             {
                 using (db)
                 {
-                    Assert.Equal(2, db.L_LuckyNumConfig.Count());
+                    Assert.Equal(3, db.L_LuckyNumConfig.Count());
                 }
             }
         }
